@@ -294,7 +294,7 @@ namespace Caldador.FilePackagingModule
                 OnPackagerLogProgress("<Packager-PackFiles> - Initializing Packer via FastZip...");
                 //delegates and zip/unzip functions
                 FastZipEvents ZipFileDelegates = new FastZipEvents();
-                ZipFileDelegates.ProcessDirectory = new ProcessDirectoryHandler(Pack_ProcessDirectory);
+                ZipFileDelegates.ProcessDirectory += Pack_ProcessDirectory;
                 ZipFileDelegates.ProcessFile = new ProcessFileHandler(Pack_ProcessFile);
                 ZipFileDelegates.Progress = new ProgressHandler(Pack_ShowProgress);
                 ZipFileDelegates.ProgressInterval = _ProgressInterval;
@@ -309,7 +309,7 @@ namespace Caldador.FilePackagingModule
                 string folderPath = Path.GetDirectoryName(_OutputPath) + "\\" + folderName;
 
                 GetTotalElements(Directory.GetFileSystemEntries(folderPath));
-                ZipFile.CreateZip(_OutputPath, folderPath, true, null, null);
+                ZipFile.CreateZip(_OutputPath, folderPath, true, (string)null, null);
             }
 
             catch (Exception ex)
@@ -353,7 +353,7 @@ namespace Caldador.FilePackagingModule
             {
                 //delegates and zip/unzip functions
                 FastZipEvents ZipFileDelegates = new FastZipEvents();
-                ZipFileDelegates.ProcessDirectory = new ProcessDirectoryHandler(Unpack_ProcessDirectory);
+                ZipFileDelegates.ProcessDirectory += Unpack_ProcessDirectory;
                 ZipFileDelegates.ProcessFile = new ProcessFileHandler(Unpack_ProcessFile);
                 ZipFileDelegates.Progress = new ProgressHandler(Unpack_ShowProgress);
                 ZipFileDelegates.ProgressInterval = _ProgressInterval;

@@ -421,7 +421,7 @@ namespace Caldador.ZenlaZo
                     StreamReader SR = File.OpenText(Base + "CaldadorKey.crt");
                     //Considering that the Encoded Strings are 44 chars long, it can be assumed that the file will not be larger than 4 KB. Therefore, performing a ReadToEnd() will not waste Memory.
                     String FileString = SR.ReadToEnd();
-                    FileString = FileString.Remove(FileString.Length - 2);
+                    FileString = FileString.Remove(FileString.Length - Environment.NewLine.Length);
                     SHA1Bytes = SHA1Checker.ComputeHash(AEncoder.GetBytes(FileString));
                     //Close the file
                     SR.Close();
