@@ -27,6 +27,7 @@ namespace Caldador.BlockExtractionModule
         private string _KeyPath = null;
         private byte[] _RandomSalt = null;
         private byte[] _PlaintextHash = null;
+        private TimeSpan _ProgressInterval = TimeSpan.FromMilliseconds(500);
 
         public BlockExtractor(string CiphertextPath, string LockPath, string KeyPath, byte[] RandomSalt, byte[] PlaintextHash)
         {
@@ -53,6 +54,7 @@ namespace Caldador.BlockExtractionModule
                 List<int> LockIMAP = new List<int>(), KeyIMAP = new List<int>();
                 List<byte[]> LockBlocks = new List<byte[]>(), KeyBlocks = new List<byte[]>();
 
+                DateTime Modulus = DateTime.Now;
                 for (int i = 0; i < TotalBlocks; i++)
                 {
                     byte[] Block = new byte[Math.Min(BLOCKSIZE, Ciphertext.Length - i * BLOCKSIZE)];
@@ -67,8 +69,13 @@ namespace Caldador.BlockExtractionModule
                         LockIMAP.Add(i);
                         LockBlocks.Add(Block);
                     }
-                    OnWorkProgress((double)(i + 1) / TotalBlocks * 100);
+                    if ((DateTime.Now - Modulus) > _ProgressInterval)
+                    {
+                        Modulus = DateTime.Now;
+                        OnWorkProgress((double)i / TotalBlocks * 100);
+                    }
                 }
+                OnWorkProgress(100);
 
                 Hashtable LockFile = new Hashtable();
                 LockFile["Filename"] = Path.GetFileName(_LockPath);

@@ -30,6 +30,7 @@ namespace Caldador.BlockFusionModule
         private byte[] _RandomSalt = null;
         private byte[] _PlaintextHash = null;
         private byte[] _OutputHash = null;
+        private TimeSpan _ProgressInterval = TimeSpan.FromMilliseconds(500);
 
         public BlockFusioner(string LockPath, string KeyPath, string OutputPath, string Drive)
         {
@@ -118,12 +119,18 @@ namespace Caldador.BlockFusionModule
                 OnBFMProgress("<BFM> Writing the Caldador Ciphertext File " + _OutputPath + "...");
                 using (FileStream OutputStream = new FileStream(_OutputPath, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
+                    DateTime Modulus = DateTime.Now;
                     for (int i = 0; i < Chain.Count; i++)
                     {
                         OutputStream.Write(Chain[i], 0, Chain[i].Length);
-                        OnWorkProgress(Stage.PERFORM_CIPHERTEXT_CONVERSION, (double)(i + 1) / Chain.Count * 100);
+                        if ((DateTime.Now - Modulus) > _ProgressInterval)
+                        {
+                            Modulus = DateTime.Now;
+                            OnWorkProgress(Stage.PERFORM_CIPHERTEXT_CONVERSION, (double)i / Chain.Count * 100);
+                        }
                     }
                 }
+                OnWorkProgress(Stage.PERFORM_CIPHERTEXT_CONVERSION, 100);
 
                 if (ReturnOutputHash)
                 {

@@ -9,7 +9,7 @@ namespace ZenraTro
 {
     // Keeps ZenraTro to a single instance. The first start listens on a loopback port; a later start finds
     // the port taken, hands its arguments through it and exits. The first hands them to frmFileBrowser.ReceiveFile.
-    static class SingletonController
+    public static class SingletonController
     {
         #region Members
         private const int PORT = 47017;

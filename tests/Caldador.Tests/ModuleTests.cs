@@ -38,20 +38,9 @@ namespace Caldador.Tests
             TestDrive.CreateElements(Original);
             string[] Elements = TestDrive.CreateElements(Source);
 
-            // Lock, in the order ZenraTro runs it.
-            Packager Packer = new Packager(Output + "\\secret.fpk");
-            Packer.MoveElements(Elements);
-            Packer.PackFiles();
-            byte[] Salt = new byte[16];
-            new RNGCryptoServiceProvider().GetBytes(Salt);
-            byte[] EKey = new CaldadorKeyGen(Drive, "s3cret").GenerateKey(Salt);
-            AES256 Encryptor = new AES256(Output + "\\secret.fpk", Output + "\\secret.fct", Convert.ToBase64String(EKey));
-            Encryptor.EncryptData(true);
-            new BlockExtractor(Output + "\\secret.fct", Output + "\\secret.flk", Drive + "\\Caldador\\secret.fky", Salt, Encryptor.InputHash).PerformExtraction();
-            File.Delete(Output + "\\secret.fpk");
-            File.Delete(Output + "\\secret.fct");
-            Directory.Delete(Output + "\\secret", true);
+            TestDrive.Lock(Drive, "s3cret", Elements, Output + "\\secret.flk");
             Assert.False(File.Exists(Elements[0]));
+            Assert.True(File.Exists(Drive + "\\Caldador\\secret.fky"));
 
             // Unlock, in the order BririRo runs it.
             BlockFusioner Fusioner = new BlockFusioner(Output + "\\secret.flk", Drive + "\\Caldador\\secret.fky", Output + "\\secret.fct", Drive);

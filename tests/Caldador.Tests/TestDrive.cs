@@ -1,8 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Security.Cryptography;
 using Xunit;
 using Caldador.ZenlaZo;
+using Caldador.KeyGenerationModule;
+using Caldador.EncryptionModule;
+using Caldador.FilePackagingModule;
+using Caldador.BlockExtractionModule;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -34,6 +39,24 @@ namespace Caldador.Tests
             Key.InitializeDrive();
             Key.Flaxorize(OwnersName, Password);
             return Drive;
+        }
+
+        // Locks the elements with the modules, in the order ZenraTro runs them.
+        public static void Lock(string Drive, string Password, string[] Elements, string LockPath)
+        {
+            string Name = Path.Combine(Path.GetDirectoryName(LockPath), Path.GetFileNameWithoutExtension(LockPath));
+            Packager Packer = new Packager(Name + ".fpk");
+            Packer.MoveElements(Elements);
+            Packer.PackFiles();
+            byte[] Salt = new byte[16];
+            new RNGCryptoServiceProvider().GetBytes(Salt);
+            byte[] EKey = new CaldadorKeyGen(Drive, Password).GenerateKey(Salt);
+            AES256 Encryptor = new AES256(Name + ".fpk", Name + ".fct", Convert.ToBase64String(EKey));
+            Encryptor.EncryptData(true);
+            new BlockExtractor(Name + ".fct", LockPath, Drive + "\\Caldador\\" + Path.GetFileNameWithoutExtension(LockPath) + ".fky", Salt, Encryptor.InputHash).PerformExtraction();
+            File.Delete(Name + ".fpk");
+            File.Delete(Name + ".fct");
+            Directory.Delete(Name, true);
         }
 
         // Two files and a subfolder with a file, in a new folder.
