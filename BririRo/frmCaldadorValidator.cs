@@ -25,21 +25,13 @@ namespace BririRo
 
         private void cmdNext_Click(object sender, EventArgs e)
         {
-            string OwnersName;
             if (!File.Exists(txtLockPath.Text.Trim()))
             {
                 MessageBox.Show("Please choose the lock file to unlock.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            lstValidation.Items.Clear();
-            string Refusal = CaldadorKeyCheck.Validate(cboDrive.Text.Trim(), txtPassword.Text, Key_CaldadorValidation, out OwnersName);
-            if (OwnersName != null)
-                lblOwnersName.Text = "Caldador Key of " + OwnersName;
-            if (Refusal != null)
-            {
-                MessageBox.Show(Refusal, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (!CaldadorKeyCheck.Validate(this, cboDrive.Text.Trim(), txtPassword.Text, lstValidation, lblOwnersName))
                 return;
-            }
 
             string Drive = cboDrive.Text.Trim();
             string LockPath = Path.GetFullPath(txtLockPath.Text.Trim());
@@ -52,11 +44,6 @@ namespace BririRo
         private void cmdCancel_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        void Key_CaldadorValidation(object sender, string Msg)
-        {
-            lstValidation.Items.Add(Msg);
         }
         #endregion
     }

@@ -35,16 +35,8 @@ namespace ZenraTro
 
         private void cmdNext_Click(object sender, EventArgs e)
         {
-            string OwnersName;
-            lstValidation.Items.Clear();
-            string Refusal = CaldadorKeyCheck.Validate(cboDrive.Text.Trim(), txtPassword.Text, Key_CaldadorValidation, out OwnersName);
-            if (OwnersName != null)
-                lblOwnersName.Text = "Caldador Key of " + OwnersName;
-            if (Refusal != null)
-            {
-                MessageBox.Show(Refusal, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (!CaldadorKeyCheck.Validate(this, cboDrive.Text.Trim(), txtPassword.Text, lstValidation, lblOwnersName))
                 return;
-            }
             if (txtLockPath.Text.Trim() == "" && saveFD.ShowDialog(this) == DialogResult.OK)
                 txtLockPath.Text = saveFD.FileName;
             if (txtLockPath.Text.Trim() == "")
@@ -76,10 +68,6 @@ namespace ZenraTro
                 _Browser.Show();
         }
 
-        void Key_CaldadorValidation(object sender, string Msg)
-        {
-            lstValidation.Items.Add(Msg);
-        }
         #endregion
         #region Lock
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
