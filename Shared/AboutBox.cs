@@ -9,8 +9,8 @@ public partial class AboutBox : Form
     {
         InitializeComponent();
         Assembly Program = typeof(AboutBox).Assembly;
-        this.Text = "About " + AssemblyAttribute<AssemblyProductAttribute>(Program).Product;
         this.labelProductName.Text = AssemblyAttribute<AssemblyProductAttribute>(Program).Product;
+        this.Text = "About " + this.labelProductName.Text;
         this.labelVersion.Text = "Version " + Program.GetName().Version.ToString();
         this.labelCopyright.Text = AssemblyAttribute<AssemblyCopyrightAttribute>(Program).Copyright;
         this.labelCompanyName.Text = AssemblyAttribute<AssemblyCompanyAttribute>(Program).Company;
