@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using Caldador.Exceptions;
 
@@ -26,11 +28,29 @@ namespace Caldador.Serializer
             try
             {
                 using (FileStream Stream = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
-                    return new BinaryFormatter().Deserialize(Stream);
+                {
+                    BinaryFormatter Formatter = new BinaryFormatter();
+                    Formatter.Binder = new LockFileBinder();
+                    return Formatter.Deserialize(Stream);
+                }
             }
             catch (Exception ex)
             {
                 throw new CaldadorException("Failed to read " + FilePath + ".", ex);
+            }
+        }
+
+        // Reads only the types that the lock and key files hold: a Hashtable of names, maps, blocks, salt and hash.
+        private class LockFileBinder : SerializationBinder
+        {
+            private static readonly Type[] _Allowed = { typeof(Hashtable), typeof(string), typeof(int[]), typeof(byte[]), typeof(byte[][]), typeof(object[]) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type Found = Type.GetType(typeName + ", " + assemblyName);
+                if (Array.IndexOf(_Allowed, Found) < 0)
+                    throw new SerializationException(typeName + " is not part of a lock or key file.");
+                return Found;
             }
         }
     }

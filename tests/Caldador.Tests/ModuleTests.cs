@@ -9,6 +9,7 @@ using Caldador.EncryptionModule;
 using Caldador.FilePackagingModule;
 using Caldador.BlockExtractionModule;
 using Caldador.BlockFusionModule;
+using Caldador.Serializer;
 
 namespace Caldador.Tests
 {
@@ -28,6 +29,12 @@ namespace Caldador.Tests
             Assert.Equal("Juan dela Cruz", Key.OwnersName);
             Assert.True(Key.ValidateKey("s3cret"));
             Assert.False(Key.ValidateKey("S3cret"));
+
+            // Letters beyond ASCII stay what they are in the owner's name and the password.
+            Key = new CaldadorKey(TestDrive.CreateKey("José Peña", "pässword"));
+            Assert.Equal("José Peña", Key.OwnersName);
+            Assert.True(Key.ValidateKey("pässword"));
+            Assert.False(Key.ValidateKey("pëssword"));
         }
 
         [Fact]
@@ -120,6 +127,10 @@ namespace Caldador.Tests
             // A damaged key file.
             File.WriteAllText(Drive + "/Caldador/a.fky", "not a key file");
             Assert.Throws<CaldadorException>(() => new BlockFusioner(Output + "/a.flk", Drive + "/Caldador/a.fky", Output + "/out.fct", Drive).PerformFusion(false));
+
+            // A file that holds an object of another kind is not read.
+            CaldadorSerializer.Serialize(Drive + "/Caldador/a.fky", new System.Collections.Generic.List<string> { "not a key file" });
+            Assert.Throws<CaldadorException>(() => CaldadorSerializer.Deserialize(Drive + "/Caldador/a.fky"));
         }
 
         [Fact]

@@ -95,6 +95,7 @@ namespace Caldador.FilePackagingModule
             {
 
                 OnPackagerLogProgress("<Packager-MoveElements> Moving Elements for consumption...");
+                _TotalMoved = 1;
                 string folderName = Path.GetFileNameWithoutExtension(_OutputPath);
                 string folderPath = Path.GetDirectoryName(_OutputPath) + "\\" + folderName;
                 Directory.CreateDirectory(folderPath);
@@ -112,9 +113,10 @@ namespace Caldador.FilePackagingModule
                     {
                         File.Move(s, folderPath + "\\" + Path.GetFileName(s));
                         OnPackagerLogProgress("<Packager-MoveElements> Moved " + s + " to " + _OutputPath);
+                        double TotalProgress = (double)_TotalMoved++ / (double)_TFiles * (double)100;
                         if (DateTime.Now - LastUpdate > _ProgressInterval)
                         {
-                            double TotalProgress = (double)_TotalMoved++ / (double)_TFiles * (double)100;
+                            LastUpdate = DateTime.Now;
                             OnWorkProgress(0, TotalProgress);
                         }
                     }
@@ -292,6 +294,7 @@ namespace Caldador.FilePackagingModule
             try
             {
                 OnPackagerLogProgress("<Packager-PackFiles> - Initializing Packer via FastZip...");
+                _TotalProcessed = 1;
                 //delegates and zip/unzip functions
                 FastZipEvents ZipFileDelegates = new FastZipEvents();
                 ZipFileDelegates.ProcessDirectory += Pack_ProcessDirectory;
@@ -342,7 +345,7 @@ namespace Caldador.FilePackagingModule
         {
             OnWorkProgress(e.PercentComplete, -1);
 
-            if (e.PercentComplete == 100 && _TotalProcessed == _TFiles)
+            if (e.PercentComplete == 100 && _TotalProcessed - 1 == _TFiles)
                 OnPackagerLogProgress("<Packager-PackFiles> Packaging Done. Ready for AES Encryption.");
 
         }
@@ -351,6 +354,7 @@ namespace Caldador.FilePackagingModule
         {
             try
             {
+                _TotalProcessed = 1;
                 //delegates and zip/unzip functions
                 FastZipEvents ZipFileDelegates = new FastZipEvents();
                 ZipFileDelegates.ProcessDirectory += Unpack_ProcessDirectory;
@@ -413,7 +417,7 @@ namespace Caldador.FilePackagingModule
             double Progress = ((double)e.Processed / (double)ElementSize) * 100;
             OnWorkProgress(Progress, -1);
 
-            if (Progress == 100 && _TotalProcessed == _TFiles)
+            if (Progress == 100 && _TotalProcessed - 1 == _TFiles)
                 OnPackagerLogProgress("<Packager-UnpackFiles> Unpacking Done.");
 
             ZipFileCount.Close();

@@ -134,22 +134,23 @@ namespace Caldador.ZenlaZo
                     String OwnersName = null;
 
                     //Attempt to open the Certificate File on the drive
-                    StreamReader theCertificateFile = File.OpenText(_Drive + "\\" + "CaldadorKey.crt");
+                    using (StreamReader theCertificateFile = File.OpenText(_Drive + "\\" + "CaldadorKey.crt"))
+                    {
+                        //Skip the first line (CaldadorKey)
+                        theCertificateFile.ReadLine();
 
-                    //Skip the first line (CaldadorKey)
-                    theCertificateFile.ReadLine();
+                        //Read the 2nd line (Owner's Name) to a local string variable
+                        OwnersName = theCertificateFile.ReadLine().Replace("\n", "");
 
-                    //Read the 2nd line (Owner's Name) to a local string variable
-                    OwnersName = theCertificateFile.ReadLine().Replace("\n", "");
+                        //Initiate a UTF8Encoder
+                        UTF8Encoding AEncoder = new UTF8Encoding();
 
-                    //Initiate an ASCIIEncoder
-                    ASCIIEncoding AEncoder = new ASCIIEncoding();
+                        //Close the Certificate File
+                        theCertificateFile.Close();
 
-                    //Close the Certificate File
-                    theCertificateFile.Close();
-
-                    //Convert back the Owner's Name from its Encoded Counter Part - Base64 Encoding
-                    return AEncoder.GetString(System.Convert.FromBase64String(OwnersName));
+                        //Convert back the Owner's Name from its Encoded Counter Part - Base64 Encoding
+                        return AEncoder.GetString(System.Convert.FromBase64String(OwnersName));
+                    }
                 }
                 catch (Exception Ex)
                 { throw new CaldadorException("Cannot decode Owner's name from the Caldador Key.", Ex); }
@@ -208,13 +209,14 @@ namespace Caldador.ZenlaZo
             try
             {
                 //Open the Certificate File
-                StreamReader theCertificateFile = File.OpenText(Base + "CaldadorKey.crt");
+                using (StreamReader theCertificateFile = File.OpenText(Base + "CaldadorKey.crt"))
+                {
+                    //Read the first line
+                    EncHeader = theCertificateFile.ReadLine().Replace("\n", "");
 
-                //Read the first line
-                EncHeader = theCertificateFile.ReadLine().Replace("\n", "");
-
-                //close the file
-                theCertificateFile.Close();
+                    //close the file
+                    theCertificateFile.Close();
+                }
 
                 //Decode the Encoded Header
                 ASCIIEncoding AEncoder = new ASCIIEncoding();
@@ -317,8 +319,8 @@ namespace Caldador.ZenlaZo
             Byte[] HCFS = null;
             OnFlaxorizationProgress(StatCtr++, StatusString);
 
-            //Initiate ASCII encoder to convert the CFS from string to bytes for hashing
-            ASCIIEncoding AEncoder = new ASCIIEncoding();
+            //Initiate UTF8 encoder to convert the CFS from string to bytes for hashing
+            UTF8Encoding AEncoder = new UTF8Encoding();
 
             //Hash the CFS using SHA-256 to generate HCFS
             SHA256Managed SHA256CryptoServiceProvider = new SHA256Managed();
@@ -351,12 +353,13 @@ namespace Caldador.ZenlaZo
 
             try
             {
-                StreamWriter SW = new StreamWriter("CaldadorKey.crt");
-
-                //Write the new line
-                SW.WriteLine(SB.ToString());
-                //Close the Certificate File
-                SW.Close();
+                using (StreamWriter SW = new StreamWriter("CaldadorKey.crt"))
+                {
+                    //Write the new line
+                    SW.WriteLine(SB.ToString());
+                    //Close the Certificate File
+                    SW.Close();
+                }
 
                 //Notify Client for status update: Writing Certificate File to Hard Disk... [OK!]
                 OnFlaxorizationProgress(StatCtr++, StatusString + " [OK!]");
@@ -440,7 +443,8 @@ namespace Caldador.ZenlaZo
                     OnFlaxorizationProgress(StatCtr++, StatusString + " [OK!]");
                 else
                 {
-                    //Delete the Certificate File
+                    //Delete the Certificate File (it was just made Read Only)
+                    File.SetAttributes(Base + "CaldadorKey.crt", FileAttributes.Normal);
                     File.Delete(Base + "CaldadorKey.crt");
 
                     //Notify Client for status update: Checking SHA-1 Hash to ensure the validity of the transfer... [FAILED!]
@@ -463,12 +467,13 @@ namespace Caldador.ZenlaZo
                 OnFlaxorizationProgress(StatCtr++, StatusString);
                 try
                 {
-                    StreamWriter SW = new StreamWriter(Base + "CaldadorKey.crt");
-
-                    //Write the new line
-                    SW.WriteLine(SB.ToString());
-                    //Close the Certificate File
-                    SW.Close();
+                    using (StreamWriter SW = new StreamWriter(Base + "CaldadorKey.crt"))
+                    {
+                        //Write the new line
+                        SW.WriteLine(SB.ToString());
+                        //Close the Certificate File
+                        SW.Close();
+                    }
 
                 //Make the Certificate File Read Only, Hidden and System to protect it from deletion or modification from any user.
                 File.SetAttributes(Base + "CaldadorKey.crt", FileAttributes.ReadOnly | FileAttributes.Hidden | FileAttributes.System);
@@ -513,14 +518,14 @@ namespace Caldador.ZenlaZo
             //this is where the validation kicks in
             String DeviceDescriptors = null;
             Byte[] HCFS = null;
-            ASCIIEncoding AEncoder;
+            UTF8Encoding AEncoder;
             SHA256Managed SHA256CryptoServiceProvider;
             String GenEHCFS, ExtEHCFS;
 
             DeviceDescriptors = DeviceDescriptor_VendorID + DeviceDescriptor_ProductID + DeviceDescriptor_Manufacturer + DeviceDescriptor_ProductName + DeviceDescriptor_SerialNumber + Password;
 
-            //Initiate ASCII encoder to convert the CFS from string to bytes for hashing
-            AEncoder = new ASCIIEncoding();
+            //Initiate UTF8 encoder to convert the CFS from string to bytes for hashing
+            AEncoder = new UTF8Encoding();
 
             //Hash the CFS using SHA-256 to generate hash string
             SHA256CryptoServiceProvider = new SHA256Managed();
