@@ -130,7 +130,7 @@ namespace WelvaNex
             this.lblDrive.Location = new System.Drawing.Point(5, 163);
             this.lblDrive.Name = "lblDrive";
             this.lblDrive.Size = new System.Drawing.Size(38, 13);
-            this.lblDrive.TabIndex = 14;
+            this.lblDrive.TabIndex = 1;
             this.lblDrive.Text = "&Drive:";
             // 
             // cboDrive
@@ -139,7 +139,7 @@ namespace WelvaNex
             this.cboDrive.Location = new System.Drawing.Point(160, 160);
             this.cboDrive.Name = "cboDrive";
             this.cboDrive.Size = new System.Drawing.Size(300, 21);
-            this.cboDrive.TabIndex = 1;
+            this.cboDrive.TabIndex = 2;
             // 
             // lblOwnersName
             // 
@@ -147,7 +147,7 @@ namespace WelvaNex
             this.lblOwnersName.Location = new System.Drawing.Point(5, 200);
             this.lblOwnersName.Name = "lblOwnersName";
             this.lblOwnersName.Size = new System.Drawing.Size(85, 13);
-            this.lblOwnersName.TabIndex = 15;
+            this.lblOwnersName.TabIndex = 3;
             this.lblOwnersName.Text = "&Owner\'s Name:";
             // 
             // txtOwnersName
@@ -155,7 +155,7 @@ namespace WelvaNex
             this.txtOwnersName.Location = new System.Drawing.Point(160, 197);
             this.txtOwnersName.Name = "txtOwnersName";
             this.txtOwnersName.Size = new System.Drawing.Size(300, 21);
-            this.txtOwnersName.TabIndex = 2;
+            this.txtOwnersName.TabIndex = 4;
             // 
             // lblPassword
             // 
@@ -163,7 +163,7 @@ namespace WelvaNex
             this.lblPassword.Location = new System.Drawing.Point(5, 237);
             this.lblPassword.Name = "lblPassword";
             this.lblPassword.Size = new System.Drawing.Size(63, 13);
-            this.lblPassword.TabIndex = 16;
+            this.lblPassword.TabIndex = 5;
             this.lblPassword.Text = "&Password:";
             // 
             // txtPassword
@@ -172,7 +172,7 @@ namespace WelvaNex
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(300, 21);
-            this.txtPassword.TabIndex = 3;
+            this.txtPassword.TabIndex = 6;
             // 
             // lblConfirmPassword
             // 
@@ -180,7 +180,7 @@ namespace WelvaNex
             this.lblConfirmPassword.Location = new System.Drawing.Point(5, 274);
             this.lblConfirmPassword.Name = "lblConfirmPassword";
             this.lblConfirmPassword.Size = new System.Drawing.Size(110, 13);
-            this.lblConfirmPassword.TabIndex = 17;
+            this.lblConfirmPassword.TabIndex = 7;
             this.lblConfirmPassword.Text = "Con&firm Password:";
             // 
             // txtConfirmPassword
@@ -189,7 +189,7 @@ namespace WelvaNex
             this.txtConfirmPassword.Name = "txtConfirmPassword";
             this.txtConfirmPassword.PasswordChar = '*';
             this.txtConfirmPassword.Size = new System.Drawing.Size(300, 21);
-            this.txtConfirmPassword.TabIndex = 4;
+            this.txtConfirmPassword.TabIndex = 8;
             // 
             // pnlFlaxorize
             // 

@@ -48,6 +48,8 @@ namespace WelvaNex
 
             if (txtOwnersName.Text.Trim() == "")
                 return Refuse("Please type the name of the Caldador Key's owner.");
+            if (txtPassword.Text == "")
+                return Refuse("Please type the password of the new Caldador Key.");
             if (txtPassword.Text != txtConfirmPassword.Text)
                 return Refuse("The password and its confirmation do not match. Please type them again.");
             try

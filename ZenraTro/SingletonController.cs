@@ -65,7 +65,15 @@ namespace ZenraTro
                     using (TcpClient Client = ((TcpListener)Listener).AcceptTcpClient())
                     using (StreamReader Reader = new StreamReader(Client.GetStream(), Encoding.UTF8))
                     {
-                        string Message = Reader.ReadToEnd();
+                        string Message;
+                        try
+                        {
+                            Message = Reader.ReadToEnd();
+                        }
+                        catch (IOException)
+                        {
+                            continue; // this start's connection broke; keep serving the later ones
+                        }
                         string[] args = Message.Length == 0 ? new string[0] : Message.Split('\n');
                         _Browser.BeginInvoke(new ReceiveFileHandler(_Browser.ReceiveFile), new object[] { args });
                     }

@@ -116,7 +116,8 @@ namespace ZenraTro
             {
                 Worker.ReportProgress(-1, "ERROR! " + ex.Message + " Putting your files back...");
                 Packer.RollBackElements(Entropy.ElementsPath);
-                foreach (string Partial in new string[] { PackagePath, CiphertextPath, Entropy.LockPath, KeyPath })
+                // The lock and key files are written at the block extraction only: an earlier lock of that name stays.
+                foreach (string Partial in _Stage < 3 ? new string[] { PackagePath, CiphertextPath } : new string[] { PackagePath, CiphertextPath, Entropy.LockPath, KeyPath })
                     File.Delete(Partial);
                 if (Directory.Exists(Folder + Name) && Directory.GetFileSystemEntries(Folder + Name).Length == 0)
                     Directory.Delete(Folder + Name);

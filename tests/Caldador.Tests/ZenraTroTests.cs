@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZenraTro;
@@ -35,6 +37,24 @@ namespace Caldador.Tests
                 Assert.Equal("19.53 KB", List.Items[0].SubItems[2].Text);
                 FormDriver.Raise(Form, "lvBrowser_ColumnClick", new ColumnClickEventArgs(2));
                 Assert.Equal("data.bin", List.Items[2].Text);
+            }
+
+            // Under a culture with a decimal comma the sizes keep their value.
+            CultureInfo Culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (frmFileBrowser Form = new frmFileBrowser(Elements))
+                {
+                    Form.Show();
+                    Assert.Equal("0,02 MB", FormDriver.Find(Form, "lblTSize").Text);
+                    FormDriver.Raise(Form, "lvBrowser_ColumnClick", new ColumnClickEventArgs(2));
+                    Assert.Equal("19,53 KB", Browser(Form).Items[0].SubItems[2].Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = Culture;
             }
         }
 
@@ -120,6 +140,27 @@ namespace Caldador.Tests
 
             // The key file repository is gone: the block extraction fails after packing and encrypting.
             Directory.Delete(Path.Combine(Drive, "Caldador"));
+            LockFails(Elements, Drive, Output + "/secret.flk");
+            Assert.StartsWith("ZenraTro was not able to lock your files.", Messages[2]);
+            Assert.Empty(Directory.GetFileSystemEntries(Output));
+            string Original = TestDrive.NewFolder();
+            TestDrive.CreateElements(Original);
+            TestDrive.AssertElementsEqual(Original, Path.GetDirectoryName(Elements[0]));
+
+            // The packing fails, as a file holds the packing folder's name: an earlier lock of that name stays.
+            Directory.CreateDirectory(Path.Combine(Drive, "Caldador"));
+            File.WriteAllText(Path.Combine(Drive, "Caldador", "secret.fky"), "the earlier key file");
+            File.WriteAllText(Path.Combine(Output, "secret.flk"), "the earlier lock");
+            File.WriteAllText(Path.Combine(Output, "secret"), "a note");
+            LockFails(Elements, Drive, Output + "/secret.flk");
+            Assert.StartsWith("ZenraTro was not able to lock your files.", Messages[3]);
+            Assert.Equal("the earlier lock", File.ReadAllText(Path.Combine(Output, "secret.flk")));
+            Assert.True(File.Exists(Path.Combine(Drive, "Caldador", "secret.fky")));
+            TestDrive.AssertElementsEqual(Original, Path.GetDirectoryName(Elements[0]));
+        }
+
+        private static void LockFails(string[] Elements, string Drive, string LockPath)
+        {
             using (frmFileBrowser Form = new frmFileBrowser(Elements))
             {
                 Form.Show();
@@ -127,16 +168,11 @@ namespace Caldador.Tests
                 frmCaldadorValidator Validator = FormDriver.OpenForm<frmCaldadorValidator>();
                 FormDriver.Type(Validator, "cboDrive", Drive);
                 FormDriver.Type(Validator, "txtPassword", "s3cret");
-                FormDriver.Type(Validator, "txtLockPath", Output + "/secret.flk");
+                FormDriver.Type(Validator, "txtLockPath", LockPath);
                 FormDriver.Click(Validator, "cmdNext");
                 FormDriver.WaitFor(() => Validator.IsDisposed);
-                Assert.StartsWith("ZenraTro was not able to lock your files.", Messages[2]);
                 Assert.Equal(3, Browser(Form).Items.Count);
             }
-            Assert.Empty(Directory.GetFileSystemEntries(Output));
-            string Original = TestDrive.NewFolder();
-            TestDrive.CreateElements(Original);
-            TestDrive.AssertElementsEqual(Original, Path.GetDirectoryName(Elements[0]));
         }
     }
 }

@@ -10,6 +10,8 @@ namespace WelvaNex
 {
     static class WelvaNex_Loader
     {
+        private static Mutex _InstanceMutex = null;
+
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
@@ -70,8 +72,8 @@ namespace WelvaNex
         //method to check for another instance of this program in memory
         public static bool IsAppAlreadyRunning()
         {
-            Mutex mutex = new Mutex(false, "BririRoShouldOnlyRunOnce");
-            return !mutex.WaitOne(0, false);
+            _InstanceMutex = new Mutex(false, "BririRoShouldOnlyRunOnce");
+            return !_InstanceMutex.WaitOne(0, false);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace WelvaNex
         }
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageBox.Show("Fatal Error while converting your USB Mass Storage Device to a Caldador Key." + Environment.NewLine +
                 "Press OK to close this wizard.", "WelvaNex", MessageBoxButtons.OK, MessageBoxIcon.Stop);

@@ -176,11 +176,11 @@ namespace BririRo
                 CurrentLevel.CurrentLevel = 0;
                 bgUnlockFiles.ReportProgress(0, CurrentLevel);
             }
-            catch (CaldadorException e1)
+            catch (Exception e1)
             {
                 ProcessException EProcess = new ProcessException();
                 EProcess.Level = CurrentLevel.CurrentLevel;
-                EProcess.FException = e1;
+                EProcess.FException = e1 as CaldadorException ?? new CaldadorException(e1.Message, e1);
                 e.Result = EProcess;
             }
             this._LogBuilder.AppendLine("Decryption finished on " + DateTime.Now.ToLongDateString() + " at " + DateTime.Now.ToLongTimeString());

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -435,7 +436,7 @@ namespace ZenraTro
             {
                 foreach (ListViewItem item in lvBrowser.Items)
                 {
-                    item.SubItems[2].Text = item.SubItems[2].Text.Replace(",", "");
+                    item.SubItems[2].Text = item.SubItems[2].Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "");
                     item.SubItems[2].Text = item.SubItems[2].Text.Replace("KB","");
                     item.SubItems[2].Text = item.SubItems[2].Text.Trim();
                 }
@@ -654,7 +655,7 @@ namespace ZenraTro
             foreach (ListViewItem item in lvBrowser.Items)
             {
                 element = item.SubItems[2].Text;
-                element = element.Replace(",", "");
+                element = element.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "");
                 element = element.Replace(" KB", "");
                 Size += Double.Parse(element);
             }
