@@ -47,10 +47,10 @@ namespace Caldador.Serializer
 
             public override Type BindToType(string assemblyName, string typeName)
             {
-                Type Found = Type.GetType(typeName + ", " + assemblyName);
-                if (Array.IndexOf(_Allowed, Found) < 0)
-                    throw new SerializationException(typeName + " is not part of a lock or key file.");
-                return Found;
+                foreach (Type Allowed in _Allowed)
+                    if (Allowed.FullName == typeName)
+                        return Allowed;
+                throw new SerializationException(typeName + " is not part of a lock or key file.");
             }
         }
     }
