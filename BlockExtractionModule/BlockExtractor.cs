@@ -54,7 +54,7 @@ namespace Caldador.BlockExtractionModule
                 List<int> LockIMAP = new List<int>(), KeyIMAP = new List<int>();
                 List<byte[]> LockBlocks = new List<byte[]>(), KeyBlocks = new List<byte[]>();
 
-                DateTime Modulus = DateTime.Now;
+                DateTime LastUpdate = DateTime.Now;
                 for (int i = 0; i < TotalBlocks; i++)
                 {
                     byte[] Block = new byte[Math.Min(BLOCKSIZE, Ciphertext.Length - i * BLOCKSIZE)];
@@ -69,9 +69,9 @@ namespace Caldador.BlockExtractionModule
                         LockIMAP.Add(i);
                         LockBlocks.Add(Block);
                     }
-                    if ((DateTime.Now - Modulus) > _ProgressInterval)
+                    if ((DateTime.Now - LastUpdate) > _ProgressInterval)
                     {
-                        Modulus = DateTime.Now;
+                        LastUpdate = DateTime.Now;
                         OnWorkProgress((double)i / TotalBlocks * 100);
                     }
                 }

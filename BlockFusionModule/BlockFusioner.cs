@@ -119,13 +119,13 @@ namespace Caldador.BlockFusionModule
                 OnBFMProgress("<BFM> Writing the Caldador Ciphertext File " + _OutputPath + "...");
                 using (FileStream OutputStream = new FileStream(_OutputPath, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
-                    DateTime Modulus = DateTime.Now;
+                    DateTime LastUpdate = DateTime.Now;
                     for (int i = 0; i < Chain.Count; i++)
                     {
                         OutputStream.Write(Chain[i], 0, Chain[i].Length);
-                        if ((DateTime.Now - Modulus) > _ProgressInterval)
+                        if ((DateTime.Now - LastUpdate) > _ProgressInterval)
                         {
-                            Modulus = DateTime.Now;
+                            LastUpdate = DateTime.Now;
                             OnWorkProgress(Stage.PERFORM_CIPHERTEXT_CONVERSION, (double)i / Chain.Count * 100);
                         }
                     }

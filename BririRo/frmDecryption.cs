@@ -122,12 +122,12 @@ namespace BririRo
                     CurrentLevel.CurrentLevel = 3;
                     bgUnlockFiles.ReportProgress(0, CurrentLevel);
 
-                    AES256 AESEncryptor = new AES256(this._OutputPath + "\\" + Path.GetFileNameWithoutExtension(this._LockPath) + ".fct", this._OutputPath + "\\" +
+                    AES256 AESDecryptor = new AES256(this._OutputPath + "\\" + Path.GetFileNameWithoutExtension(this._LockPath) + ".fct", this._OutputPath + "\\" +
                         Path.GetFileNameWithoutExtension(this._LockPath) + ".fpk", Convert.ToBase64String(EKey));
-                    AESEncryptor.LogProgress += new AES256.LogProgressHandler(Decryptor_LogProgress);
-                    AESEncryptor.WorkProgress += new AES256.WorkProgressHandler(Decryptor_WorkProgress);
-                    AESEncryptor.DecryptData(true);
-                    if (Convert.ToBase64String(AESEncryptor.OutputHash) != Convert.ToBase64String(BFusioner.PlaintextHash))
+                    AESDecryptor.LogProgress += new AES256.LogProgressHandler(Decryptor_LogProgress);
+                    AESDecryptor.WorkProgress += new AES256.WorkProgressHandler(Decryptor_WorkProgress);
+                    AESDecryptor.DecryptData(true);
+                    if (Convert.ToBase64String(AESDecryptor.OutputHash) != Convert.ToBase64String(BFusioner.PlaintextHash))
                     {
                         Exception ex = new Exception("SHA-1 Hash of the Plaintext File did not match the Hash stored in the Key File.");
                         throw new CaldadorException("Caldador was unable to decrypt the file. The most common reason for this is an invalid password." +

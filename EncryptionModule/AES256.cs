@@ -150,7 +150,7 @@ namespace Caldador.EncryptionModule
 
                                 int Offset = 0;
                                 int BufferRemaining = (int)InputStream.Length;
-                                DateTime Modulus = DateTime.Now;
+                                DateTime LastUpdate = DateTime.Now;
 
                                 while (sr.BaseStream.Position < sr.BaseStream.Length)
                                 {
@@ -161,9 +161,9 @@ namespace Caldador.EncryptionModule
                                     sr.Read(Buffer, 0, BUFFERSIZE);
                                     CS.Write(Buffer, 0, ReadSize);
 
-                                    if ((DateTime.Now - Modulus) > _ProgressInterval)
+                                    if ((DateTime.Now - LastUpdate) > _ProgressInterval)
                                     {
-                                        Modulus = DateTime.Now;
+                                        LastUpdate = DateTime.Now;
                                         double TotalProgress = (((double)Offset / InputStream.Length) * 100);
                                         OnWorkProgress(TotalProgress);
                                     }
@@ -251,7 +251,7 @@ namespace Caldador.EncryptionModule
 
                                 int Offset = 0;
                                 int BufferRemaining = (int)InputStream.Length;
-                                DateTime Modulus = DateTime.Now;
+                                DateTime LastUpdate = DateTime.Now;
 
                                 while (sr.BaseStream.Position < sr.BaseStream.Length)
                                 {
@@ -262,9 +262,9 @@ namespace Caldador.EncryptionModule
                                     sr.Read(Buffer, 0, BUFFERSIZE);
                                     CS.Write(Buffer, 0, ReadSize);
 
-                                    if ((DateTime.Now - Modulus) > _ProgressInterval)
+                                    if ((DateTime.Now - LastUpdate) > _ProgressInterval)
                                     {
-                                        Modulus = DateTime.Now;
+                                        LastUpdate = DateTime.Now;
                                         double TotalProgress = (((double)Offset / InputStream.Length) * 100);
                                         OnWorkProgress(TotalProgress );
                                     }

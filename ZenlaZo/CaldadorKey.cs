@@ -143,13 +143,13 @@ namespace Caldador.ZenlaZo
                         OwnersName = theCertificateFile.ReadLine().Replace("\n", "");
 
                         //Initiate a UTF8Encoder
-                        UTF8Encoding AEncoder = new UTF8Encoding();
+                        UTF8Encoding UTF8Encoder = new UTF8Encoding();
 
                         //Close the Certificate File
                         theCertificateFile.Close();
 
                         //Convert back the Owner's Name from its Encoded Counter Part - Base64 Encoding
-                        return AEncoder.GetString(System.Convert.FromBase64String(OwnersName));
+                        return UTF8Encoder.GetString(System.Convert.FromBase64String(OwnersName));
                     }
                 }
                 catch (Exception Ex)
@@ -320,11 +320,11 @@ namespace Caldador.ZenlaZo
             OnFlaxorizationProgress(StatCtr++, StatusString);
 
             //Initiate UTF8 encoder to convert the CFS from string to bytes for hashing
-            UTF8Encoding AEncoder = new UTF8Encoding();
+            UTF8Encoding UTF8Encoder = new UTF8Encoding();
 
             //Hash the CFS using SHA-256 to generate HCFS
-            SHA256Managed SHA256CryptoServiceProvider = new SHA256Managed();
-            HCFS = SHA256CryptoServiceProvider.ComputeHash(AEncoder.GetBytes(CFS));
+            SHA256Managed SHA256Provider = new SHA256Managed();
+            HCFS = SHA256Provider.ComputeHash(UTF8Encoder.GetBytes(CFS));
             OnFlaxorizationProgress(StatCtr++, StatusString);
 
             //Encode the HCFS using Base64 Encoding to obtain the EHCFS (Encoded Hashed Certification File String)
@@ -345,9 +345,9 @@ namespace Caldador.ZenlaZo
             OnFlaxorizationProgress(StatCtr++, StatusString);
 
             //Write Header
-            SB.AppendLine(Convert.ToBase64String(AEncoder.GetBytes("CaldadorKey")));
+            SB.AppendLine(Convert.ToBase64String(UTF8Encoder.GetBytes("CaldadorKey")));
             //Write Owner's Name
-            SB.AppendLine(Convert.ToBase64String(AEncoder.GetBytes(OwnersName)));
+            SB.AppendLine(Convert.ToBase64String(UTF8Encoder.GetBytes(OwnersName)));
             //Write EHCFS
             SB.AppendLine(EHCFS);
 
@@ -387,7 +387,7 @@ namespace Caldador.ZenlaZo
 
                 //Compute the SHA-1 of the Certificate File's contents.
                 SHA1CryptoServiceProvider SHA1Checker = new SHA1CryptoServiceProvider();
-                Byte[] SHA1Bytes = SHA1Checker.ComputeHash(AEncoder.GetBytes(SB.ToString()));
+                Byte[] SHA1Bytes = SHA1Checker.ComputeHash(UTF8Encoder.GetBytes(SB.ToString()));
                 SHA1 = Convert.ToBase64String(SHA1Bytes);
                 OnFlaxorizationProgress(StatCtr++, StatusString);
 
@@ -425,7 +425,7 @@ namespace Caldador.ZenlaZo
                     //Considering that the Encoded Strings are 44 chars long, it can be assumed that the file will not be larger than 4 KB. Therefore, performing a ReadToEnd() will not waste Memory.
                     String FileString = SR.ReadToEnd();
                     FileString = FileString.Remove(FileString.Length - Environment.NewLine.Length);
-                    SHA1Bytes = SHA1Checker.ComputeHash(AEncoder.GetBytes(FileString));
+                    SHA1Bytes = SHA1Checker.ComputeHash(UTF8Encoder.GetBytes(FileString));
                     //Close the file
                     SR.Close();
                 }
@@ -518,18 +518,18 @@ namespace Caldador.ZenlaZo
             //this is where the validation kicks in
             String DeviceDescriptors = null;
             Byte[] HCFS = null;
-            UTF8Encoding AEncoder;
-            SHA256Managed SHA256CryptoServiceProvider;
+            UTF8Encoding UTF8Encoder;
+            SHA256Managed SHA256Provider;
             String GenEHCFS, ExtEHCFS;
 
             DeviceDescriptors = DeviceDescriptor_VendorID + DeviceDescriptor_ProductID + DeviceDescriptor_Manufacturer + DeviceDescriptor_ProductName + DeviceDescriptor_SerialNumber + Password;
 
             //Initiate UTF8 encoder to convert the CFS from string to bytes for hashing
-            AEncoder = new UTF8Encoding();
+            UTF8Encoder = new UTF8Encoding();
 
             //Hash the CFS using SHA-256 to generate hash string
-            SHA256CryptoServiceProvider = new SHA256Managed();
-            HCFS = SHA256CryptoServiceProvider.ComputeHash(AEncoder.GetBytes(DeviceDescriptors));
+            SHA256Provider = new SHA256Managed();
+            HCFS = SHA256Provider.ComputeHash(UTF8Encoder.GetBytes(DeviceDescriptors));
             GenEHCFS = Convert.ToBase64String(HCFS);
             OnCaldadorValidation("Generating EHCFS - " + GenEHCFS);
 

@@ -22,7 +22,7 @@ namespace ZenraTro
         private int nIndex = 0;
         private EncryptionEntropy _Entropy = null;
         #region SHELLEXECUTEINFO useful variables and structure
-        private const int SEE_MASK_INVOKELIST = 12;
+        private const int SEE_MASK_INVOKEIDLIST = 12;
         [DllImport("shell32", CharSet = CharSet.Auto)]
         static extern int ShellExecuteEx(ref SHELLEXECUTEINFO lpExecInfo);
 
@@ -420,7 +420,7 @@ namespace ZenraTro
             lvBrowser.View = View.LargeIcon;
         }
 
-        private void detToolStripMenuItem_Click(object sender, EventArgs e)
+        private void detailsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lvBrowser.View = View.Details;
         }
@@ -608,7 +608,7 @@ namespace ZenraTro
                 {
                     SHELLEXECUTEINFO structure = new SHELLEXECUTEINFO();
                     structure.cbSize = Marshal.SizeOf(structure);
-                    structure.fMask = SEE_MASK_INVOKELIST;
+                    structure.fMask = SEE_MASK_INVOKEIDLIST;
                     structure.lpVerb = "properties";
                     structure.lpFile = element.SubItems[1].Text;
                     ShellExecuteEx(ref structure);
