@@ -22,17 +22,16 @@ namespace BririRo
         {
             try
             {
-                Assembly loadedAssembly = null;
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.BlockFusionModule.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.EncryptionModule.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Exceptions.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.FilePackagingModule.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.ZenlaZo.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.KeyGenerationModule.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Serializer.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\ICSharpCode.SharpZipLib.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Interop.ShockwaveFlashObjects.dll");                
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\AxInterop.ShockwaveFlashObjects.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.BlockFusionModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.EncryptionModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Exceptions.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.FilePackagingModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.ZenlaZo.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.KeyGenerationModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Serializer.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\ICSharpCode.SharpZipLib.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Interop.ShockwaveFlashObjects.dll");                
+                Assembly.LoadFrom(Application.StartupPath + "\\AxInterop.ShockwaveFlashObjects.dll");
 
                 if (!Directory.Exists(Application.StartupPath + "\\SWF"))
                 {

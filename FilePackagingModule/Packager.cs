@@ -113,7 +113,7 @@ namespace Caldador.FilePackagingModule
                     {
                         File.Move(s, folderPath + "\\" + Path.GetFileName(s));
                         OnPackagerLogProgress("<Packager-MoveElements> Moved " + s + " to " + _OutputPath);
-                        double TotalProgress = (double)_TotalMoved++ / (double)_TFiles * (double)100;
+                        double TotalProgress = (double)_TotalMoved++ / _TFiles * 100;
                         if (DateTime.Now - LastUpdate > _ProgressInterval)
                         {
                             LastUpdate = DateTime.Now;
@@ -326,7 +326,7 @@ namespace Caldador.FilePackagingModule
         {
             OnPackagerLogProgress("<Packager-PackFiles> Packing " + Path.GetFileName(e.Name));
 
-            OnWorkProgress(-1, ((double)_TotalProcessed / (double)_TFiles) * 100);
+            OnWorkProgress(-1, ((double)_TotalProcessed / _TFiles) * 100);
             _TotalProcessed++;
 
         }
@@ -337,7 +337,7 @@ namespace Caldador.FilePackagingModule
             {
                 OnPackagerLogProgress("<Packager-PackFiles> Packing " + Path.GetDirectoryName(e.Name));
 
-                OnWorkProgress(-1, ((double)_TotalProcessed / (double)_TFiles) * 100);
+                OnWorkProgress(-1, ((double)_TotalProcessed / _TFiles) * 100);
             }
         }
 
@@ -394,7 +394,7 @@ namespace Caldador.FilePackagingModule
         {
             OnPackagerLogProgress("<Packager-UnpackFiles> Unpacking " + Path.GetFileName(e.Name));
 
-            OnWorkProgress(-1, ((double)_TotalProcessed / (double)_TFiles) * 100);
+            OnWorkProgress(-1, ((double)_TotalProcessed / _TFiles) * 100);
             _TotalProcessed++;
 
         }
@@ -405,7 +405,7 @@ namespace Caldador.FilePackagingModule
             {
                 OnPackagerLogProgress("<Packager-UnpackFiles> Unpacking " + Path.GetDirectoryName(e.Name));
 
-                OnWorkProgress(-1, ((double)_TotalProcessed / (double)_TFiles) * 100);
+                OnWorkProgress(-1, ((double)_TotalProcessed / _TFiles) * 100);
             }
         }
 
@@ -414,7 +414,7 @@ namespace Caldador.FilePackagingModule
             ZipFile ZipFileCount = new ZipFile(_OutputPath);
             long ElementSize = ZipFileCount.GetEntry(e.Name).Size;
 
-            double Progress = ((double)e.Processed / (double)ElementSize) * 100;
+            double Progress = ((double)e.Processed / ElementSize) * 100;
             OnWorkProgress(Progress, -1);
 
             if (Progress == 100 && _TotalProcessed - 1 == _TFiles)

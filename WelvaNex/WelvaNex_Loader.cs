@@ -24,10 +24,9 @@ namespace WelvaNex
                 //------------------------------------------------
                 // Modules are loaded dynamically at runtime.
                 //
-                Assembly fAssembly = null;
-                fAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Exceptions.dll");
-                fAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.ZenlaZo.dll");
-                fAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.KeyGenerationModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Exceptions.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.ZenlaZo.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.KeyGenerationModule.dll");
                 //------------------------------------------------
                 #endregion
 

@@ -17,10 +17,10 @@ namespace WelvaNex
         private string Password = null;
         private string DriveLetter = null;
 
-        private Form ParentPanel = null;
+        private frmMainPanel ParentPanel = null;
         #endregion
         #region GUI
-        public frmFlaxorize(Form theParentPanel,
+        public frmFlaxorize(frmMainPanel theParentPanel,
                             string theOwnersname,
                             string theDeviceDescriptors,
                             string thePassword,
@@ -48,7 +48,7 @@ namespace WelvaNex
             lblLastCommand.Visible = true;
             lstCommands.Visible = true;
             lblPercentage.Visible = true;
-            ((frmMainPanel)ParentPanel).PanelController(false);
+            ParentPanel.PanelController(false);
             Worker.RunWorkerAsync();
         }
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
@@ -93,7 +93,7 @@ namespace WelvaNex
                 EnsureVisible();
             }
             pBar.Value = e.ProgressPercentage;
-            lblPercentage.Text = string.Format("{0:f}", ((double)e.ProgressPercentage / (double)(pBar.Maximum)) * 100) + "%";
+            lblPercentage.Text = string.Format("{0:f}", ((double)e.ProgressPercentage / pBar.Maximum) * 100) + "%";
         }
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -101,12 +101,12 @@ namespace WelvaNex
             {
                 MessageBox.Show("Fatal Error while converting your USB Mass Storage Device to a Caldador Key." + Environment.NewLine +
                 "Press OK to close this wizard.", "WelvaNex", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                ((frmMainPanel)ParentPanel).Dispose();
+                ParentPanel.Dispose();
             }
             else
             {
-                ((frmMainPanel)ParentPanel).PanelController(false);
-                ((frmMainPanel)ParentPanel).ShowNextPanel();
+                ParentPanel.PanelController(false);
+                ParentPanel.ShowNextPanel();
             }
         }
         #endregion

@@ -19,15 +19,14 @@ namespace ZenraTro
                 //------------------------------------------------
                 // Modules are loaded dynamically at runtime.
                 //
-                Assembly loadedAssembly = null;
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Exceptions.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.ZenlaZo.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.KeyGenerationModule.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.FilePackagingModule.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.EncryptionModule.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.BlockExtractionModule.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Serializer.dll");
-                loadedAssembly = Assembly.LoadFrom(Application.StartupPath + "\\ICSharpCode.SharpZipLib.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Exceptions.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.ZenlaZo.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.KeyGenerationModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.FilePackagingModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.EncryptionModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.BlockExtractionModule.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\Caldador.Serializer.dll");
+                Assembly.LoadFrom(Application.StartupPath + "\\ICSharpCode.SharpZipLib.dll");
                 //------------------------------------------------
                 #endregion
 

@@ -146,8 +146,6 @@ namespace ZenraTro
         {
             //Determine if the File is already in the Browser. If it is not, then add a new one:
 
-            IntPtr hFile;
-            IntPtr hImg;
             string filename = null;
             long filesize = 0;
             string filetype = null;            
@@ -156,7 +154,7 @@ namespace ZenraTro
           
             if (this.isExist(FilePath) == false)
             {
-                hFile = Win32.SHGetFileInfo(
+                Win32.SHGetFileInfo(
                             FilePath,
                             0,
                             ref fi,
@@ -167,7 +165,7 @@ namespace ZenraTro
                 Icon itemIcon = Icon.FromHandle(fi.hIcon);
                 iconList.Images.Add(itemIcon);
 
-                hImg = Win32.SHGetFileInfo(
+                Win32.SHGetFileInfo(
                      FilePath,
                      0,
                      ref fi,
@@ -181,7 +179,7 @@ namespace ZenraTro
                
                 filename = _FileInfo.Name;
                 filesize = _FileInfo.Length;
-                filetype = Convert.ToString(fi.szTypeName.Trim());
+                filetype = fi.szTypeName.Trim();
                 lastmodified = _FileInfo.LastWriteTime;
 
                 // Code below is used to refresh item and prevent aesthetical flaws in item display:
@@ -216,8 +214,6 @@ namespace ZenraTro
 
         private void AddFolders(string FolderPath)
         {
-            IntPtr hFolder;
-            IntPtr hImg;
             string foldername = null;
             long foldersize = 0;
             string foldertype = null;          
@@ -226,7 +222,7 @@ namespace ZenraTro
 
             if (this.isExist(FolderPath) == false)
             {
-                hFolder = Win32.SHGetFileInfo(
+                Win32.SHGetFileInfo(
                             FolderPath,
                             0,
                             ref fi,
@@ -237,7 +233,7 @@ namespace ZenraTro
                 Icon itemIcon = Icon.FromHandle(fi.hIcon);
                 iconList.Images.Add(itemIcon);
 
-                hImg = Win32.SHGetFileInfo(
+                Win32.SHGetFileInfo(
                            FolderPath,
                            0,
                            ref fi,
@@ -251,7 +247,7 @@ namespace ZenraTro
 
                 foldername = _DirectoryInfo.Name;
                 foldersize = Packager.GetElementSize(_DirectoryInfo);
-                foldertype = Convert.ToString(fi.szTypeName.Trim());
+                foldertype = fi.szTypeName.Trim();
                 lastmodified = _DirectoryInfo.LastWriteTime;
 
                 // Code below is used to refresh item and prevent aesthetical flaws in item display:
@@ -387,20 +383,18 @@ namespace ZenraTro
              
              */
             string[] DirFileEntries = System.IO.Directory.GetFileSystemEntries(theDirPath);
-            string elements;
             foreach (string element in DirFileEntries)
             {
-                elements = element;
-                if (System.IO.File.Exists(elements))
+                if (System.IO.File.Exists(element))
                 {
-                    if((File.GetAttributes(elements) & ( FileAttributes.ReadOnly | FileAttributes.System)) != 0 )
+                    if((File.GetAttributes(element) & ( FileAttributes.ReadOnly | FileAttributes.System)) != 0 )
                     {
                         return false;
                     }                    
                 }
-                else if (System.IO.Directory.Exists(elements))
+                else if (System.IO.Directory.Exists(element))
                 {
-                    if (isReadOnly(elements) == false)
+                    if (isReadOnly(element) == false)
                         return false;
                 }
             }
@@ -681,8 +675,7 @@ namespace ZenraTro
                 lvBrowser.BeginUpdate();
                 foreach (string element in openFD.FileNames)
                 {
-                    string elements = element;                   
-                    this.AddFiles(elements);
+                    this.AddFiles(element);
                 }
                 lvBrowser.EndUpdate();
 
@@ -694,9 +687,7 @@ namespace ZenraTro
         {
             if (openFolder.ShowDialog() == DialogResult.OK)
             {                                            
-                string element = openFolder.SelectedPath;                
-
-                this.AddFolders(element);         
+                this.AddFolders(openFolder.SelectedPath);         
              }
         }
 
