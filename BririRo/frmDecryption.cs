@@ -197,7 +197,7 @@ namespace BririRo
         {
             this._LogBuilder.AppendLine("[" + DateTime.Now.ToShortDateString() + " @ " + DateTime.Now.ToLongTimeString() + "] - " + UpdateMessage);
             ProgressMessage Event = new ProgressMessage();
-            Event.LevelSender = 2;
+            Event.LevelSender = (int)ProcessLevel.PACKAGING;
             Event.Message = UpdateMessage;
             bgUnlockFiles.ReportProgress(0, Event);
         }
